@@ -13,5 +13,6 @@ namespace TELREVIO.Manager
 		Form GetAboutScreen();
 		Image GetMiddleImage();
 		Icon GetIcon();
+		string GetCheckUpdateURL();
 	}
 }

@@ -7,13 +7,10 @@ using System.Diagnostics;
 using System.IO;
 
 using TELREVIO.Entities;
-using TELREVIO.Utils;
-using TELREVIO.Imaging;
 using TELREVIO.Manager.Dialogs;
 using TELREVIO.Manager.Controls;
 using TELREVIO.Manager.Structure;
 using TELREVIO.Manager.Entities;
-using TELREVIO.Manager.Imaging;
 using TELREVIO.Core.Utils;
 
 namespace TELREVIO.Manager
@@ -555,7 +552,7 @@ namespace TELREVIO.Manager
 			// shell.
 			if(update != null)
 			{
-				DialogResult result = MessageBox.Show(string.Format(TELREVIO.Core.Strings.msgNewUpdateFound, update.Version), TELREVIO.Core.Strings.information, MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+				DialogResult result = MessageBox.Show(string.Format(TELREVIO.Core.Strings.msgNewUpdateFound, update.Version, update.Date), TELREVIO.Core.Strings.information, MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 				if(result == DialogResult.Yes)
 				{
 					ProcessStartInfo startInfo = new ProcessStartInfo(update.URL);

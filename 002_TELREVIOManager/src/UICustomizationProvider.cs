@@ -71,7 +71,7 @@ namespace TELREVIO.Manager
 
     public string GetCheckUpdateURL()
     {
-      return "http://www.vendor.example/download/app/update.xml";
+      return Properties.Settings.Default.UpdateURL;
     }
   }
 }

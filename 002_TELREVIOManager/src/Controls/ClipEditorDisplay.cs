@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using TELREVIO.Components;
-using TELREVIO.Manager.UserCommands;
 
 namespace TELREVIO.Manager.Controls
 {

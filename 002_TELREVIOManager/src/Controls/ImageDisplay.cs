@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using AForge.Imaging.Filters;
-using AForge.Imaging.Textures;
 
 using TELREVIO.Core;
 using TELREVIO.Manager.Controls.Shapes;

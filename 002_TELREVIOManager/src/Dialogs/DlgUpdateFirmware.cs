@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using TELREVIO.Core;
-using TELREVIO.Core.Events;
-using TELREVIO.Core.Structure;
 using TELREVIO.Manager.Controls.Wizard;
 using TELREVIO.Manager.Dialogs.UpdateFirmware;
 

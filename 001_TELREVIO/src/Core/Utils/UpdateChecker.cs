@@ -22,7 +22,7 @@ namespace TELREVIO.Core.Utils
                 // Uses the version of the assembly that called this method, not of this one.
                 Assembly assembly = Assembly.GetCallingAssembly();
                 Version currentVersion = assembly.GetName().Version;
-                string ch = CustomizationProvider.Provider.GetCheckUpdateURL();
+                string ch = TELREVIO.Manager.UICustomizationProvider.Provider.GetCheckUpdateURL();
                 WebClient webClient = new WebClient { Encoding = Encoding.UTF8 };
                 byte[] data = webClient.DownloadData(ch);
                 XmlSerializer xs = new XmlSerializer(typeof(History));

@@ -380,7 +380,7 @@ namespace TELREVIO.Manager.Dialogs.UpdateFirmware
         /// <param name="e">Indicates the event data.</param>		
         private void CheckedChanged(object sender, EventArgs e)
         {
-            context.FirmwareType = rbOriginal.Checked ? FirmwareType.Original : FirmwareType.Custom;
+            context.FirmwareType = rbOriginal.Checked ? FirmwareType.Default : FirmwareType.Custom;
         }
 
         /// <summary>

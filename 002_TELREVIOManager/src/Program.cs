@@ -1,0 +1,35 @@
+using System;
+using System.Globalization;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace TELREVIO.Manager
+{
+	static class Program
+	{
+		/// <summary>
+		/// The main entry point. MainForm opens a project named on the command line itself.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			string language = Properties.Settings.Default.Language;
+			if(!string.IsNullOrEmpty(language))
+			{
+				Thread.CurrentThread.CurrentUICulture = new CultureInfo(language);
+			}
+
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+
+			MainForm form = new MainForm(null);
+			Form splash = UICustomizationProvider.Provider.GetSplashScreen();
+			if(splash != null)
+			{
+				splash.Show();
+				form.Shown += delegate { splash.Close(); };
+			}
+			Application.Run(form);
+		}
+	}
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using TELREVIO.Core;
+using TELREVIO.Entities;
+using TELREVIO.Manager.Controls;
+using TELREVIO.Manager.Entities;
+using Xunit;
+
+namespace TELREVIO.Tests
+{
+	public class PlaylistTests
+	{
+		static T Get<T>(object o, string field)
+		{
+			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		static void Call(object o, string handler)
+		{
+			o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+		}
+
+		static Project NewProject()
+		{
+			Project project = new Project(new ProjectSettings { PartNumber = "TR-16A" }, true);
+			project.HookChanges();
+			return project;
+		}
+
+		[Fact]
+		public void ClipAndPlaylistTotalsFollowEditsInTheEditor()
+		{
+			Project project = NewProject();
+			using (Form form = new Form())
+			{
+				PlaylistEditor editor = new PlaylistEditor { Dock = DockStyle.Fill };
+				form.Controls.Add(editor);
+				form.Show();
+				editor.Project = project;
+				for (int i = 0; i < 3; i++)
+				{
+					Call(editor, "ClipNew");
+				}
+				ClipList list = Get<ClipList>(editor, "clipList");
+				Label total = Get<Label>(editor, "lblTotalTime");
+				Assert.Equal(3, list.Items.Count);
+
+				// The new clip is selected into the clip editor; pictures go in as a double click adds them.
+				Clip clip = project.Playlist.Clips[2];
+				Assert.Same(clip, Get<ClipEditor>(editor, "clipEditor").Item);
+				clip.Pictures.Add(0);
+				clip.Pictures.Add(1);
+				Get<NumericUpDown>(Get<ClipEditor>(editor, "clipEditor"), "edRepeatCount").Value = 3;
+				Assert.Equal("00:01.200", clip.TotalTimeString);
+				Assert.Equal("00:01.200", total.Text);
+
+				// Moved up, the clip still reports its edits to the play list total.
+				list.FocusedItem = list.Items[2];
+				Call(editor, "ClipMoveUp");
+				Assert.Same(clip, project.Playlist.Clips[1]);
+				project.Playlist.Clips[0].Pictures.Add(2);
+				clip.Pictures.Add(2);
+				Assert.Equal("00:02.000", total.Text);
+				Assert.True(project.IsModified);
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void ClipEditorSnapsDurationToSteps()
+		{
+			Clip clip = new Clip { Delay = 130, Loops = 1 };
+			clip.Pictures.Add(0);
+			using (ClipEditor editor = new ClipEditor())
+			{
+				editor.Item = clip;
+				NumericUpDown delay = Get<NumericUpDown>(editor, "edDelay");
+				delay.Value = 0.2m;
+				Assert.Equal(0.195m, delay.Value);
+				Assert.Equal(195, clip.Delay);
+				Assert.Equal("00:00.195", Get<Label>(editor, "lblTotalTime").Text);
+				delay.Value = 0.1m;
+				Assert.Equal(130, clip.Delay);
+				// Rounding up would pass the maximum, so the step below is taken.
+				delay.Value = 4250m;
+				Assert.Equal(4249960, clip.Delay);
+			}
+		}
+
+		[Fact]
+		public void PlayerShowsEveryPictureLoopsTimesThenStops()
+		{
+			Project project = NewProject();
+			project.Playlist.Clips.Add(new Clip { Delay = 65, Loops = 2 });
+			Clip clip = new Clip { Delay = 130, Loops = 2 };
+			clip.Pictures.Add(1);
+			clip.Pictures.Add(3);
+			project.Playlist.Clips.Add(clip);
+			using (ClipPlayer player = new ClipPlayer())
+			{
+				player.Project = project;
+				Call(player, "PlayPlaylistClick");
+				List<ImageData> shown = new List<ImageData>();
+				while (Get<ImageData>(player, "current") != null)
+				{
+					shown.Add(Get<ImageData>(player, "current"));
+					Call(player, "TimerTick");
+				}
+				ImageData[] images = project.Images.ToArray();
+				Assert.Equal(new[] { images[1], images[3], images[1], images[3] }, shown);
+
+				player.Item = clip;
+				Call(player, "PlayClipClick");
+				Assert.Equal(130, Get<Timer>(player, "timer").Interval);
+				Call(player, "StopClick");
+				Assert.Null(Get<ImageData>(player, "current"));
+			}
+		}
+	}
+}

@@ -1,0 +1,126 @@
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using TELREVIO.Core;
+using TELREVIO.Entities;
+using TELREVIO.Manager.Controls.Wizard;
+using TELREVIO.Manager.Dialogs;
+using TELREVIO.Manager.Dialogs.UpdateFirmware;
+using Xunit;
+
+namespace TELREVIO.Tests
+{
+	public class WizardTests
+	{
+		static T Get<T>(object o, string field)
+		{
+			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		static string Next(InternalWizardPage page)
+		{
+			WizardPageEventArgs e = new WizardPageEventArgs();
+			page.OnWizardNext(e);
+			return e.NewPage;
+		}
+
+		static string Back(InternalWizardPage page)
+		{
+			WizardPageEventArgs e = new WizardPageEventArgs();
+			page.OnWizardBack(e);
+			return e.NewPage;
+		}
+
+		[Fact]
+		public void PageOrderFollowsTheUpdateType()
+		{
+			UpdateFirmwareContext context = new UpdateFirmwareContext();
+			using (SelectUpgradeType first = new SelectUpgradeType(context))
+			using (SelectFirmware last = new SelectFirmware(context))
+			using (EnterBootloaderTwo two = new EnterBootloaderTwo())
+			{
+				Assert.Equal("SelectFirmware", Next(first));
+				Assert.Equal("SelectUpgradeType", Back(last));
+
+				Get<RadioButton>(first, "rbRescue").Checked = true;
+				Assert.Equal("EnterBootloaderOne", Next(first));
+				Assert.Equal(UpdateType.Rescue, context.UpdateType);
+				Assert.Equal("SelectFirmware", Next(two));
+				Assert.Equal("EnterBootloaderTwo", Back(last));
+				Assert.Equal("EnterBootloaderOne", Back(two));
+			}
+		}
+
+		[Fact]
+		public void WizardOpensOnTheFirstPageInPlainWords()
+		{
+			using (DlgUpdateFirmware dialog = new DlgUpdateFirmware())
+			{
+				dialog.Show();
+				Application.DoEvents();
+				SelectUpgradeType first = (SelectUpgradeType)dialog.Pages[0];
+				Assert.True(first.Visible);
+				Assert.False(dialog.Pages[1].Visible);
+				Assert.Equal(Strings.selectUpgradeType, first.Banner.Title);
+				AssertPlain(dialog.Controls);
+				dialog.Close();
+			}
+		}
+
+		static void AssertPlain(Control.ControlCollection controls)
+		{
+			foreach (Control control in controls)
+			{
+				Assert.DoesNotContain("@", control.Text);
+				Assert.DoesNotContain("???", control.Text);
+				AssertPlain(control.Controls);
+			}
+		}
+
+		[Fact]
+		public void FirmwarePathIsTheOriginalBesideTheExeOrTheCustomFile()
+		{
+			UpdateFirmwareContext context = new UpdateFirmwareContext { Platform = Catalog.GetPlatform(2) };
+			using (SelectFirmware page = new SelectFirmware(context))
+			{
+				Get<TextBox>(page, "edCustom").Text = "/tmp/backup.fwd";
+				RadioButton original = Get<RadioButton>(page, "rbOriginal");
+				original.Checked = false;
+				Assert.Equal("/tmp/backup.fwd", context.FirmwarePath);
+				original.Checked = true;
+				Assert.Equal(FirmwareType.Default, context.FirmwareType);
+				Assert.Equal(Path.Combine(Application.StartupPath, "FW02.05.fwd"), context.FirmwarePath);
+			}
+		}
+
+		[Fact]
+		public void AFileThatIsNotFirmwareFailsTheFinish()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, "not a firmware file");
+			UpdateFirmwareContext context = new UpdateFirmwareContext { FirmwareType = FirmwareType.Custom, CustomFirmwarePath = path };
+			string shown = null;
+			using (SelectFirmware page = new SelectFirmware(context))
+			using (Timer timer = new Timer { Interval = 300 })
+			{
+				// Closes the error message box the page shows.
+				timer.Tick += delegate
+				{
+					foreach (Form form in Application.OpenForms)
+					{
+						shown = form.Text;
+						form.Close();
+						return;
+					}
+				};
+				timer.Start();
+				CancelEventArgs e = new CancelEventArgs();
+				page.OnWizardFinish(e);
+				Assert.True(e.Cancel);
+			}
+			File.Delete(path);
+			Assert.Equal(Strings.error, shown);
+		}
+	}
+}

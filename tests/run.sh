@@ -1,0 +1,9 @@
+#!/bin/bash
+# Builds the program, its stand-ins and the tests, then runs the tests under Xvfb and Mono.
+set -e
+cd "$(dirname "$0")/.."
+make -s -C stubs/blade
+dotnet build tests/TELREVIO.Tests.csproj -nologo -v q
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+export XDG_DATA_HOME="$(mktemp -d)"
+xvfb-run -a env LD_PRELOAD="$PWD/stubs/blade/modemlines.so" mono "$runner" tests/bin/TELREVIO.Tests.dll -parallel none
