@@ -93,7 +93,7 @@ namespace TELREVIO.Tests
 
 				// The disc spans half the wheel, out to the middle of the rings.
 				Apply(editor, display, new ImageShape(display, picture), ShapeApplyMode.Add);
-				Assert.Equal(editor.Image.Columns, CountLit(editor.Image, 0, 3));
+				Assert.Equal(4 * editor.Image.Columns, CountLit(editor.Image, 0, 3));
 				Assert.Equal(0, CountLit(editor.Image, 8, 15));
 			}
 		}

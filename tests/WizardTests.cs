@@ -109,9 +109,12 @@ namespace TELREVIO.Tests
 				{
 					foreach (Form form in Application.OpenForms)
 					{
-						shown = form.Text;
-						form.Close();
-						return;
+						if (form.Modal)
+						{
+							shown = form.Text;
+							form.Close();
+							return;
+						}
 					}
 				};
 				timer.Start();

@@ -21,6 +21,12 @@ namespace TELREVIO.Manager
 
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// A failure in a menu or wizard action, such as a blade that does not answer, is shown
+			// and the window stays usable.
+			Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
+			{
+				MessageBox.Show(e.Exception.Message, TELREVIO.Core.Strings.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			};
 
 			MainForm form = new MainForm(null);
 			Form splash = UICustomizationProvider.Provider.GetSplashScreen();

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TELREVIO.Core;
@@ -41,8 +42,7 @@ namespace TELREVIO.Manager.Controls
 		#region Methods
 
 		/// <summary>
-		/// Rebuild the items from the playlist. Item i stands for clip i; the texts are drawn from
-		/// the clip itself, so Refresh shows edits without a rebuild.
+		/// Rebuild the items from the playlist, item i for clip i.
 		/// </summary>
 		private void LoadProject()
 		{
@@ -53,11 +53,26 @@ namespace TELREVIO.Manager.Controls
 			{
 				for (int i = 0; i < project.Playlist.Clips.Count; i++)
 				{
-					Items.Add(new ListViewItem((i + 1).ToString()));
+					Items.Add(new ListViewItem(new string[] { (i + 1).ToString(), String.Empty, String.Empty }));
 				}
+				SetTexts();
 			}
 
 			EndUpdate();
+		}
+
+		/// <summary>
+		/// Set each item's total time and loops from its clip. The texts also size the item, which
+		/// is where a click selects it.
+		/// </summary>
+		private void SetTexts()
+		{
+			for (int i = 0; i < Items.Count && i < project.Playlist.Clips.Count; i++)
+			{
+				Clip clip = project.Playlist.Clips[i];
+				Items[i].SubItems[1].Text = Strings.totalTime + ": " + clip.TotalTimeString;
+				Items[i].SubItems[2].Text = Strings.repeatCount + ": " + clip.Loops;
+			}
 		}
 
 		#endregion
@@ -80,29 +95,46 @@ namespace TELREVIO.Manager.Controls
 		#region Overrides
 
 		/// <summary>
-		/// Draw one clip: its number on the left, total time and loops beside it.
+		/// Refresh the texts from the clips, then redraw.
+		/// </summary>
+		public override void Refresh()
+		{
+			if (project != null)
+			{
+				SetTexts();
+			}
+
+			base.Refresh();
+		}
+
+		/// <summary>
+		/// Redraw every tile, as a runtime may repaint only the bounds of the texts.
+		/// </summary>
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+
+			Invalidate();
+		}
+
+		/// <summary>
+		/// Draw one clip: its number on the left, total time and loops beside it. The tile is at
+		/// least TileSize, as some runtimes hand only the bounds of the texts.
 		/// </summary>
 		protected override void OnDrawItem(DrawListViewItemEventArgs e)
 		{
-			Rectangle r = e.Bounds;
+			Rectangle r = new Rectangle(e.Bounds.X, e.Bounds.Y, Math.Max(e.Bounds.Width, TileSize.Width), Math.Max(e.Bounds.Height, TileSize.Height));
 			bool selected = e.Item.Selected;
+			Brush brush = selected ? Brushes.White : Brushes.Black;
 			e.Graphics.FillRectangle(selected ? Brushes.LightSkyBlue : SystemBrushes.Window, r);
 
-			// Items that have no clip (a playlist changed without a rebuild) show only the frame.
-			if (project != null && e.ItemIndex < project.Playlist.Clips.Count)
+			Rectangle number = new Rectangle(r.X, r.Y, TileSize.Height, r.Height);
+			e.Graphics.DrawString(e.Item.Text, this.Font, brush, number, sf);
+
+			using (Font font = new Font(this.Font, FontStyle.Regular))
 			{
-				Clip clip = project.Playlist.Clips[e.ItemIndex];
-				Brush brush = selected ? Brushes.White : Brushes.Black;
-
-				Rectangle number = new Rectangle(r.X, r.Y, r.Height, r.Height);
-				e.Graphics.DrawString((e.ItemIndex + 1).ToString(), this.Font, brush, number, sf);
-
-				int lineHeight = r.Height / 2;
-				using (Font font = new Font(this.Font, FontStyle.Regular))
-				{
-					e.Graphics.DrawString(Strings.totalTime + ": " + clip.TotalTimeString, font, brush, r.X + r.Height, r.Y + 2);
-					e.Graphics.DrawString(Strings.repeatCount + ": " + clip.Loops, font, brush, r.X + r.Height, r.Y + lineHeight);
-				}
+				e.Graphics.DrawString(e.Item.SubItems[1].Text, font, brush, number.Right, r.Y + 2);
+				e.Graphics.DrawString(e.Item.SubItems[2].Text, font, brush, number.Right, r.Y + r.Height / 2);
 			}
 
 			e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);

@@ -21,6 +21,15 @@ namespace TELREVIO.Manager.Controls
         private readonly StringFormat numberFormat = new StringFormat { Alignment = StringAlignment.Center };
 
         /// <summary>
+        /// Mono lays the tiles out like large icons, sized by the large image list, so the list
+        /// gets an empty one with room for the thumbnail and the number below it.
+        /// </summary>
+        public ImageList()
+        {
+            LargeImageList = new System.Windows.Forms.ImageList { ImageSize = new Size(ThumbnailSize, ThumbnailSize + 16) };
+        }
+
+        /// <summary>
         /// Setting it makes one tile per picture; a change to any picture redraws the tiles.
         /// </summary>
         public Project Project

@@ -32,9 +32,14 @@ namespace TELREVIO.Manager.Controls
 
 		#region Constructor
 
+		/// <summary>
+		/// The first instance is the active one until another is activated (a form is not
+		/// activated without a window manager, as under a bare Xvfb).
+		/// </summary>
 		public Progress()
 		{
 			InitializeComponent();
+			if (active == null) active = this;
 		}
 
 		#endregion
