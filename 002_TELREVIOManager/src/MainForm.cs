@@ -235,6 +235,10 @@ namespace TELREVIO.Manager
 
 		void Init()
 		{
+			// The menu and the toolbar lie in two rows of the top panel; Mono's panel sizes itself
+			// to one row only, so the height is set to hold both.
+			tscMain.TopToolStripPanel.AutoSize = false;
+			tscMain.TopToolStripPanel.Height = edMenu.Height + toolStripMain.Height;
 		}
 
 		/// <summary>
