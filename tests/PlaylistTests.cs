@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using TELREVIO.Core;
@@ -17,9 +18,9 @@ namespace TELREVIO.Tests
 			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 
-		static void Call(object o, string handler)
+		static void Call(object o, string handler, EventArgs e = null)
 		{
-			o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+			o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e ?? EventArgs.Empty });
 		}
 
 		static Project NewProject()
@@ -33,6 +34,7 @@ namespace TELREVIO.Tests
 		public void ClipAndPlaylistTotalsFollowEditsInTheEditor()
 		{
 			Project project = NewProject();
+			project.Images[0][0, 0] = project.Images[1][0, 0] = Color.Black;
 			using (Form form = new Form())
 			{
 				PlaylistEditor editor = new PlaylistEditor { Dock = DockStyle.Fill };
@@ -47,12 +49,19 @@ namespace TELREVIO.Tests
 				Label total = Get<Label>(editor, "lblTotalTime");
 				Assert.Equal(3, list.Items.Count);
 
-				// The new clip is selected into the clip editor; pictures go in as a double click adds them.
+				// The new clip is selected into the clip editor; a double click adds one picture, a drop another.
 				Clip clip = project.Playlist.Clips[2];
-				Assert.Same(clip, Get<ClipEditor>(editor, "clipEditor").Item);
-				clip.Pictures.Add(0);
-				clip.Pictures.Add(1);
-				Get<NumericUpDown>(Get<ClipEditor>(editor, "clipEditor"), "edRepeatCount").Value = 3;
+				ClipEditor clipEditor = Get<ClipEditor>(editor, "clipEditor");
+				Assert.Same(clip, clipEditor.Item);
+				Get<ListView>(editor, "imageList").Items[0].Selected = true;
+				Call(editor, "PicturesDoubleClick");
+				Control display = Get<Control>(clipEditor, "display");
+				Point end = display.PointToScreen(new Point(display.Width - 1, 1));
+				IDataObject data = new DataObject(new DragDropInfo { ID = 1 });
+				Call(display, "ClipEditorDisplay_DragDrop", new DragEventArgs(data, 0, end.X, end.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+				Assert.Equal(new[] { 0, 1 }, clip.Pictures);
+				Assert.Equal("00:00.400", Get<Label>(clipEditor, "lblTotalTime").Text);
+				Get<NumericUpDown>(clipEditor, "edRepeatCount").Value = 3;
 				Assert.Equal("00:01.200", clip.TotalTimeString);
 				Assert.Equal("00:01.200", total.Text);
 

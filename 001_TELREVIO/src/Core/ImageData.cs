@@ -235,6 +235,9 @@ namespace TELREVIO.Core
 
             GraphicsContainer gc = g.BeginContainer();
             g.SmoothingMode = SmoothingMode.HighSpeed;
+            // The hub is cut out of a bounded clip: Mono fails to exclude a path from an
+            // unlimited one.
+            g.SetClip(rectangle);
             using (GraphicsPath hub = new GraphicsPath())
             {
                 RectangleF hubRectangle = rectangle;

@@ -152,6 +152,7 @@ namespace TELREVIO.Manager.Controls
             Editor.Item.Pictures.Insert(currentIndex, v);
           else
             Editor.Item.Pictures.Add(v);
+          Editor.LoadItem();
           if (info.Move)
             Editor.SelectedIndex = currentIndex;
         }

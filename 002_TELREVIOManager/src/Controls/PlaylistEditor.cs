@@ -351,6 +351,7 @@ namespace TELREVIO.Manager.Controls
 						info.ID = item.Index;
 						// DoDragDrop returns only when the drop ends.
 						DoDragDrop(info, DragDropEffects.Copy); 
+						mouseDown = Point.Empty;
 					}
 					else
 					{
