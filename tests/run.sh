@@ -1,9 +1,12 @@
 #!/bin/bash
 # Builds the program, its stand-ins and the tests, then runs the tests under Xvfb and Mono.
-set -e
+set -e -o pipefail
 cd "$(dirname "$0")/.."
 make -s -C stubs/blade
 dotnet build tests/TELREVIO.Tests.csproj -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export XDG_DATA_HOME="$(mktemp -d)"
-xvfb-run -a env LD_PRELOAD="$PWD/stubs/blade/modemlines.so" mono "$runner" tests/bin/TELREVIO.Tests.dll -parallel none
+xvfb-run -a env LD_PRELOAD="$PWD/stubs/blade/modemlines.so" mono "$runner" tests/bin/TELREVIO.Tests.dll -parallel none \
+	| tee tests/bin/results.txt
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' tests/bin/results.txt \
+	| { read total errors failed; echo "$((total - errors - failed)) passed, $((errors + failed)) failed"; }

@@ -58,7 +58,7 @@ namespace TELREVIO.Manager
 
         /// <summary>
         /// Opens the port; with powerOn the blade is switched on, for work with its running
-        /// firmware.
+        /// firmware, and its information goes to the status bar.
         /// </summary>
         public RS232Device(bool powerOn, uint baudRate)
         {
@@ -81,6 +81,7 @@ namespace TELREVIO.Manager
                 try
                 {
                     TurnOn();
+                    GetInfo();
                 }
                 catch
                 {
