@@ -230,6 +230,7 @@ namespace TELREVIO.Manager.Controls
             DragDropInfo info = new DragDropInfo();
             info.ID = currentIndex;
             info.Move = true;
+            mouseDown = Point.Empty;
             DoDragDrop(info, DragDropEffects.Move);
           }
         }

@@ -349,9 +349,9 @@ namespace TELREVIO.Manager.Controls
 					{
 						DragDropInfo info = new DragDropInfo();
 						info.ID = item.Index;
+						mouseDown = Point.Empty;
 						// DoDragDrop returns only when the drop ends.
 						DoDragDrop(info, DragDropEffects.Copy); 
-						mouseDown = Point.Empty;
 					}
 					else
 					{
