@@ -28,12 +28,18 @@ namespace TELREVIO.Manager
 				MessageBox.Show(e.Exception.Message, TELREVIO.Core.Strings.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			};
 
-			MainForm form = new MainForm(null);
+			// The splash covers the building of the main window and is closed before it opens, so
+			// that the main window is the first open form.
 			Form splash = UICustomizationProvider.Provider.GetSplashScreen();
 			if(splash != null)
 			{
 				splash.Show();
-				form.Shown += delegate { splash.Close(); };
+				Application.DoEvents();
+			}
+			MainForm form = new MainForm(null);
+			if(splash != null)
+			{
+				splash.Close();
 			}
 			Application.Run(form);
 		}
