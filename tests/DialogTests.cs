@@ -12,6 +12,7 @@ namespace TELREVIO.Tests
 		public DialogTests(BladeFixture blade)
 		{
 			Settings.Default.PortName = blade.Link;
+			TELREVIO.Core.UIController.RegisterController(new TestController());
 		}
 
 		[Fact]

@@ -73,6 +73,13 @@ namespace TELREVIO.Tests
 				clip.Pictures.Add(2);
 				Assert.Equal("00:02.000", total.Text);
 				Assert.True(project.IsModified);
+
+				// Dragged into the gap before the last picture, the first picture lands there.
+				clipEditor.Item = clip;
+				Point gap = display.PointToScreen(new Point(100, 1));
+				data = new DataObject(new DragDropInfo { ID = 0, Move = true });
+				Call(display, "ClipEditorDisplay_DragDrop", new DragEventArgs(data, 0, gap.X, gap.Y, DragDropEffects.Move, DragDropEffects.Move));
+				Assert.Equal(new[] { 1, 0, 2 }, clip.Pictures);
 				form.Close();
 			}
 		}

@@ -135,16 +135,16 @@ namespace TELREVIO.Manager.Controls
         // For a copy, ID is the image index itself. For a move, ID is a slot index, and the image
         // is read from that slot before the slot is removed.
         int v = info.ID;
+        Point p = PointToClient(new Point(e.X, 0));
+        currentIndex = PointToDropIndex(p.X);
         if (info.Move)
         {
           v = Editor.Item.Pictures[info.ID];
           Editor.Item.Pictures.RemoveAt(info.ID);
         }
-        Point p = PointToClient(new Point(e.X, 0));
-        currentIndex = PointToDropIndex(p.X);
         // Removing the source slot shifted later slots left by one, so a target past the source
-        // inside the shrunk list is pulled back by one.
-        if (info.Move && info.ID < currentIndex && currentIndex < Editor.Item.Pictures.Count)
+        // is pulled back by one.
+        if (info.Move && info.ID < currentIndex)
           currentIndex--;
         if (currentIndex >= 0)
         {
@@ -243,8 +243,8 @@ namespace TELREVIO.Manager.Controls
       {
         int index = PointToIndex(e.X);
         int index2 = PointToIndex(mouseDown.X);
-        // The frame is selected only when press and release fall on the same slot.
-        if (index == index2)
+        // The frame is selected only when press and release fall on the same slot that holds one.
+        if (index == index2 && index < Editor.Item.Pictures.Count)
         {
           if (Editor != null)
           {
