@@ -28,12 +28,12 @@ namespace TELREVIO.Manager.Controls.Shapes
         }
 
         /// <summary>
-        /// The outline is one ring thick, so an unfilled shape still leaves a line of cells. The
-        /// shape is turned by Rotation around its Center.
+        /// The outline is one and a half rings thick, so an unfilled shape leaves an unbroken line
+        /// of cells. The shape is turned by Rotation around its Center.
         /// </summary>
         public override void Draw(Graphics g)
         {
-            pen.Width = Math.Max(1f, display.RowSize);
+            pen.Width = Math.Max(1f, display.RowSize * 1.5f);
             GraphicsState state = g.Save();
             if (rotation != 0)
             {
