@@ -25,7 +25,7 @@ namespace TELREVIO.Manager
 			// and the window stays usable.
 			Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
 			{
-				MessageBox.Show(e.Exception.Message, TELREVIO.Core.Strings.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				ShowError(e.Exception);
 			};
 
 			// The splash covers the building of the main window and is closed before it opens, so
@@ -41,7 +41,25 @@ namespace TELREVIO.Manager
 			{
 				splash.Close();
 			}
-			Application.Run(form);
+			// Mono runs menu shortcuts outside its guarded message dispatch, so a failure there
+			// ends Application.Run instead of reaching ThreadException: it is shown the same way
+			// and the main window runs on.
+			while(!form.IsDisposed)
+			{
+				try
+				{
+					Application.Run(form);
+				}
+				catch(Exception ex)
+				{
+					ShowError(ex);
+				}
+			}
+		}
+
+		static void ShowError(Exception ex)
+		{
+			MessageBox.Show(ex.Message, TELREVIO.Core.Strings.error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 	}
 }
