@@ -138,6 +138,16 @@ namespace TELREVIO.Tests
 		}
 
 		[Fact]
+		public void AnEmptyPlaylistWrittenReadsBackEmpty()
+		{
+			Project project = NewProject("TR-16A");
+			project.WritePlaylist();
+			project.Playlist.Clips.Add(new Clip { Loops = 1, Delay = 65 });
+			project.ReadPlaylist();
+			Assert.Empty(project.Playlist.Clips);
+		}
+
+		[Fact]
 		public void TheFirmwareAnswersOnlyWhileTheBladeIsOn()
 		{
 			using (RS232Device device = new RS232Device(false, 38400))

@@ -85,6 +85,26 @@ namespace TELREVIO.Tests
 		}
 
 		[Fact]
+		public void ANewProjectLeavesNoClipOfTheOldPlaylistInTheEditor()
+		{
+			using (Form form = new Form())
+			{
+				PlaylistEditor editor = new PlaylistEditor { Dock = DockStyle.Fill };
+				form.Controls.Add(editor);
+				form.Show();
+				editor.Project = NewProject();
+				Call(editor, "ClipNew");
+				ClipEditor clipEditor = Get<ClipEditor>(editor, "clipEditor");
+				Assert.NotNull(clipEditor.Item);
+
+				editor.Project = NewProject();
+				Assert.Null(clipEditor.Item);
+				Assert.Null(Get<ClipPlayer>(editor, "clipPlayer").Item);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void ClipEditorSnapsDurationToSteps()
 		{
 			Clip clip = new Clip { Delay = 130, Loops = 1 };

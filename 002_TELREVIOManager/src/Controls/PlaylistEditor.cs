@@ -58,6 +58,11 @@ namespace TELREVIO.Manager.Controls
 				clipList.Project = project;
 				clipEditor.Project = project;
 				clipPlayer.Project = project;
+				// The editor and the player keep no clip of another play list.
+				if (clipEditor.Item != null && !project.Playlist.Clips.Contains(clipEditor.Item))
+				{
+					clipEditor.Item = clipPlayer.Item = null;
+				}
                  
 				// Set total time
 				lblTotalTime.Text = project.Playlist.TotalTimeString;

@@ -167,10 +167,13 @@ namespace TELREVIO.Manager.Entities
                 {
                     throw new InvalidOperationException("Invalid checkSum");
                 }
-                // The clip is added only after its checksum matches; a next offset of 0 ends the
-                // chain.
+                // The clip is added only after its checksum matches, and only when it has pictures
+                // (an empty play list is one record with none); a next offset of 0 ends the chain.
                 cursor = bl + (bh * 256);
-                clips.Add(clip);
+                if (imgCount > 0)
+                {
+                    clips.Add(clip);
+                }
             } while ( cursor != 0 );
         }
     }
