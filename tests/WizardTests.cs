@@ -7,12 +7,21 @@ using TELREVIO.Entities;
 using TELREVIO.Manager.Controls.Wizard;
 using TELREVIO.Manager.Dialogs;
 using TELREVIO.Manager.Dialogs.UpdateFirmware;
+using TELREVIO.Manager.Properties;
+using TELREVIO.Manager.Structure;
+using RS232Device = TELREVIO.Manager.RS232Device;
 using Xunit;
 
 namespace TELREVIO.Tests
 {
-	public class WizardTests
+	public class WizardTests : IClassFixture<BladeFixture>
 	{
+		public WizardTests(BladeFixture blade)
+		{
+			Settings.Default.PortName = blade.Link;
+			TELREVIO.Core.UIController.RegisterController(new TestController());
+		}
+
 		static T Get<T>(object o, string field)
 		{
 			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -94,17 +103,14 @@ namespace TELREVIO.Tests
 			}
 		}
 
-		[Fact]
-		public void AFileThatIsNotFirmwareFailsTheFinish()
+		/// <summary>
+		/// Runs the page's Finish, closing the message box it shows; returns that box's caption.
+		/// </summary>
+		static string Finish(SelectFirmware page, bool cancelled)
 		{
-			string path = Path.GetTempFileName();
-			File.WriteAllText(path, "not a firmware file");
-			UpdateFirmwareContext context = new UpdateFirmwareContext { FirmwareType = FirmwareType.Custom, CustomFirmwarePath = path };
 			string shown = null;
-			using (SelectFirmware page = new SelectFirmware(context))
 			using (Timer timer = new Timer { Interval = 300 })
 			{
-				// Closes the error message box the page shows.
 				timer.Tick += delegate
 				{
 					foreach (Form form in Application.OpenForms)
@@ -120,10 +126,40 @@ namespace TELREVIO.Tests
 				timer.Start();
 				CancelEventArgs e = new CancelEventArgs();
 				page.OnWizardFinish(e);
-				Assert.True(e.Cancel);
+				Assert.Equal(cancelled, e.Cancel);
+			}
+			return shown;
+		}
+
+		[Fact]
+		public void AFileThatIsNotFirmwareFailsTheFinish()
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, "not a firmware file");
+			UpdateFirmwareContext context = new UpdateFirmwareContext { FirmwareType = FirmwareType.Custom, CustomFirmwarePath = path };
+			using (SelectFirmware page = new SelectFirmware(context))
+			{
+				Assert.Equal(Strings.error, Finish(page, true));
 			}
 			File.Delete(path);
-			Assert.Equal(Strings.error, shown);
+		}
+
+		[Fact]
+		public void NormalUpdateWritesTheOriginalFirmwareOfTheBladesPlatform()
+		{
+			UpdateFirmwareContext context = new UpdateFirmwareContext { UpdateType = UpdateType.Normal };
+			using (SelectFirmware page = new SelectFirmware(context))
+			{
+				page.OnSetActive(new CancelEventArgs());
+				Assert.Equal(FirmwareType.Default, context.FirmwareType);
+				Assert.Equal(Strings.information, Finish(page, false));
+			}
+			Firmware original = Firmware.Load(File.ReadAllBytes(context.FirmwarePath));
+			using (RS232Device device = new RS232Device(true, 38400))
+			{
+				Assert.Equal(original.Data, device.ReadFirmware());
+				Assert.Equal("FW01.20", device.GetInfo().FirmwareVersion);
+			}
 		}
 	}
 }

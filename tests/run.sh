@@ -4,7 +4,10 @@ set -e -o pipefail
 cd "$(dirname "$0")/.."
 make -s -C stubs/blade
 dotnet build tests/TELREVIO.Tests.csproj -nologo -v q
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# The runner is copied beside the tests, so that the program's files (firmware, manual) lie beside
+# the started exe, as they do beside TELREVIO.exe.
+cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* tests/bin/
+runner=tests/bin/xunit.console.exe
 export XDG_DATA_HOME="$(mktemp -d)"
 xvfb-run -a env LD_PRELOAD="$PWD/stubs/blade/modemlines.so" mono "$runner" tests/bin/TELREVIO.Tests.dll -parallel none \
 	| tee tests/bin/results.txt
