@@ -432,7 +432,6 @@ namespace TELREVIO.Manager
 		{
 			if (project != null)
 				TELREVIO.Manager.Properties.Settings.Default.defaultValue_Rotation = Convert.ToDecimal(project.Settings.Rotation);
-            TELREVIO.Manager.Properties.Settings.Default.ShowGrid = imageEditor.ShowGrid;
 			TELREVIO.Manager.Properties.Settings.Default.Save();
 		}
 
