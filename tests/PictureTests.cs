@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -32,6 +33,40 @@ namespace TELREVIO.Tests
 			shape.ApplyMode = mode;
 			display.CurrentShape = shape;
 			editor.ApplyShape();
+		}
+
+		/// <summary>
+		/// The screen point in the middle of a cell, from the display's geometry: column 0 below
+		/// the centre, the columns running clockwise, ring 0 next to the hub.
+		/// </summary>
+		static Point CellPoint(ImageDisplay display, int column, int row)
+		{
+			double angle = ((column + 0.5) * display.AngleStep + 90) * Math.PI / 180;
+			double radius = display.RotorSize + (row + 0.5) * display.RowSize;
+			return new Point(display.Center.X + (int)Math.Round(radius * Math.Cos(angle)),
+				display.Center.Y + (int)Math.Round(radius * Math.Sin(angle)));
+		}
+
+		/// <summary>
+		/// Presses the left button at the first point, moves through all of them and releases.
+		/// </summary>
+		static void Stroke(ImageDisplay display, params Point[] points)
+		{
+			Mouse(display, "OnMouseDown", points[0]);
+			foreach (Point point in points)
+				Mouse(display, "OnMouseMove", point);
+			Mouse(display, "OnMouseUp", points[points.Length - 1]);
+		}
+
+		static void Mouse(Control control, string handler, Point point)
+		{
+			typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
+		}
+
+		static void Click(ImageEditor editor, string button)
+		{
+			((ToolStripButton)typeof(ImageEditor).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor)).PerformClick();
 		}
 
 		static int CountLit(ImageData image, int fromRow, int toRow)
@@ -114,6 +149,42 @@ namespace TELREVIO.Tests
 					if (column < 180 || column > 332)
 						for (int row = 0; row < 16; row++)
 							Assert.Equal(Color.White, editor.Image[column, row]);
+			}
+		}
+
+		[Fact]
+		public void PencilCircleAndLineSetTheCellsUnderTheStroke()
+		{
+			using (Form form = new Form())
+			{
+				ImageDisplay display;
+				ImageEditor editor = OpenEditor(form, out display);
+				ImageData image = editor.Image;
+
+				// The pencil sets only the cells the pointer stops on, here three of column 40.
+				Click(editor, "tsbPencil");
+				Stroke(display, CellPoint(display, 40, 15), CellPoint(display, 40, 13), CellPoint(display, 41, 10));
+				Assert.Equal(Color.Black, image[40, 15]);
+				Assert.Equal(Color.Black, image[40, 13]);
+				Assert.Equal(Color.Black, image[41, 10]);
+				Assert.Equal(3, CountLit(image, 0, 15));
+
+				// The circle sets the whole ring under the pointer, and the next ring it is dragged to.
+				Click(editor, "tsbCircle");
+				Stroke(display, CellPoint(display, 300, 5), CellPoint(display, 310, 6));
+				Assert.Equal(2 * image.Columns, CountLit(image, 5, 6));
+				Assert.Equal(0, CountLit(image, 4, 4) + CountLit(image, 7, 7));
+
+				// The line sets every ring of the column under the pointer, and of the next one.
+				Click(editor, "tsbLine");
+				Stroke(display, CellPoint(display, 200, 12), CellPoint(display, 201, 9));
+				for (int row = 0; row < image.Rows; row++)
+				{
+					Assert.Equal(Color.Black, image[200, row]);
+					Assert.Equal(Color.Black, image[201, row]);
+					Assert.Equal(row == 5 || row == 6 ? Color.Black : Color.White, image[202, row]);
+				}
+				Assert.Equal(2 * image.Columns + 3 + 2 * (image.Rows - 2), CountLit(image, 0, 15));
 			}
 		}
 
