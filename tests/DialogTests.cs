@@ -1,6 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using TELREVIO.Entities;
 using TELREVIO.Manager;
 using TELREVIO.Manager.Dialogs;
+using TELREVIO.Manager.Entities;
 using TELREVIO.Manager.Properties;
 using TELREVIO.Manager.Structure;
 using Xunit;
@@ -9,10 +15,62 @@ namespace TELREVIO.Tests
 {
 	public class DialogTests : IClassFixture<BladeFixture>
 	{
+		readonly string link;
+
 		public DialogTests(BladeFixture blade)
 		{
+			link = blade.Link;
 			Settings.Default.PortName = blade.Link;
 			TELREVIO.Core.UIController.RegisterController(new TestController());
+		}
+
+		static T Get<T>(object o, string field)
+		{
+			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		/// <summary>
+		/// Clicks the menu item of the main window; a timer hands the modal dialog it opens to answer
+		/// and closes the dialog if answer did not. Any other modal form, such as an error box, is
+		/// closed and its text returned.
+		/// </summary>
+		static List<string> Answer<T>(MainForm form, string item, Action<T> answer) where T : Form
+		{
+			List<string> others = new List<string>();
+			Exception failure = null;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					Form modal = null;
+					foreach (Form open in Application.OpenForms)
+					{
+						if (open.Modal) modal = open;
+					}
+					if (modal == null) return;
+					if (modal is T)
+					{
+						timer.Stop();
+						try
+						{
+							answer((T)modal);
+						}
+						catch (Exception ex)
+						{
+							failure = ex;
+						}
+					}
+					else
+					{
+						others.Add(modal.Text);
+					}
+					if (modal.DialogResult == DialogResult.None) modal.Close();
+				};
+				timer.Start();
+				Get<ToolStripMenuItem>(form, item).PerformClick();
+			}
+			if (failure != null) throw new Exception("In the dialog", failure);
+			return others;
 		}
 
 		[Fact]
@@ -57,6 +115,67 @@ namespace TELREVIO.Tests
 				Assert.Equal(Direction.Down, read.StartDrawingFrom);
 				Assert.Equal(300, read.SynchroAngle);
 			}
+		}
+
+		[Fact]
+		public void PropertiesTurnTheOpenProjectAndMarkItModified()
+		{
+			string path = Path.GetTempFileName();
+			new Project(new ProjectSettings { PartNumber = "TR-16A", Rotation = 90f }, true).Save(path);
+			decimal shown = -1;
+			using (MainForm form = new MainForm(path))
+			{
+				form.Show();
+				Project project = Get<Project>(form, "project");
+				Assert.Empty(Answer<DlgProjectSettings>(form, "tsmiFileProperties", dialog =>
+				{
+					NumericUpDown rotation = Get<NumericUpDown>(dialog, "edRotation");
+					shown = rotation.Value;
+					rotation.Value = 45;
+					Get<Button>(dialog, "btnOK").PerformClick();
+				}));
+				Assert.Equal(90m, shown);
+				Assert.Equal(45f, project.Settings.Rotation);
+				Assert.True(project.IsModified);
+				Assert.EndsWith("*", form.Text);
+			}
+			File.Delete(path);
+		}
+
+		[Fact]
+		public void OptionsKeepTheChosenPortAndTheNextLinkOpensIt()
+		{
+			Settings.Default.PortName = Path.Combine(Path.GetTempPath(), "no-blade-here");
+			Settings.Default.Save();
+			using (MainForm form = new MainForm(null))
+			{
+				form.Show();
+				Assert.Empty(Answer<DlgOptions>(form, "tsmiViewOptions", dialog =>
+				{
+					Get<ComboBox>(dialog, "cbPort").Text = link;
+					Get<Button>(dialog, "btnOK").PerformClick();
+				}));
+				Settings.Default.Reload();
+				Assert.Equal(link, Settings.Default.PortName);
+				using (RS232Device device = new RS232Device(true, 38400))
+				{
+					Assert.Equal("TR-16A", device.GetInfo().SerialNumber.PN);
+				}
+			}
+		}
+
+		[Fact]
+		public void AboutShowsThePartSerialAndFirmwareOfTheBlade()
+		{
+			string info = null;
+			using (MainForm form = new MainForm(null))
+			{
+				form.Show();
+				Assert.Empty(Answer<DlgHardwareInfo>(form, "tsmiHelpAbout", dialog => info = Get<TextBox>(dialog, "edInfo").Text));
+			}
+			Assert.Contains("Part number: TR-16A", info);
+			Assert.Contains("Serial number: 00012345", info);
+			Assert.Contains("Firmware: FW01.20", info);
 		}
 	}
 }
