@@ -30,11 +30,11 @@ namespace TELREVIO.Tests
 		}
 
 		/// <summary>
-		/// Clicks the menu item of the main window; a timer hands the modal dialog it opens to answer
-		/// and closes the dialog if answer did not. Any other modal form, such as an error box, is
-		/// closed and its text returned.
+		/// Runs show; a timer hands the modal dialog it opens to answer and closes the dialog if
+		/// answer did not. Any other modal form, such as an error box, is closed and its text
+		/// returned.
 		/// </summary>
-		static List<string> Answer<T>(MainForm form, string item, Action<T> answer) where T : Form
+		internal static List<string> Answer<T>(Action show, Action<T> answer) where T : Form
 		{
 			List<string> others = new List<string>();
 			Exception failure = null;
@@ -67,10 +67,15 @@ namespace TELREVIO.Tests
 					if (modal.DialogResult == DialogResult.None) modal.Close();
 				};
 				timer.Start();
-				Get<ToolStripMenuItem>(form, item).PerformClick();
+				show();
 			}
 			if (failure != null) throw new Exception("In the dialog", failure);
 			return others;
+		}
+
+		static List<string> Answer<T>(MainForm form, string item, Action<T> answer) where T : Form
+		{
+			return Answer(Get<ToolStripMenuItem>(form, item).PerformClick, answer);
 		}
 
 		[Fact]

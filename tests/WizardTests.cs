@@ -109,25 +109,9 @@ namespace TELREVIO.Tests
 		static string Finish(SelectFirmware page, bool cancelled)
 		{
 			string shown = null;
-			using (Timer timer = new Timer { Interval = 300 })
-			{
-				timer.Tick += delegate
-				{
-					foreach (Form form in Application.OpenForms)
-					{
-						if (form.Modal)
-						{
-							shown = form.Text;
-							form.Close();
-							return;
-						}
-					}
-				};
-				timer.Start();
-				CancelEventArgs e = new CancelEventArgs();
-				page.OnWizardFinish(e);
-				Assert.Equal(cancelled, e.Cancel);
-			}
+			CancelEventArgs e = new CancelEventArgs();
+			DialogTests.Answer<Form>(() => page.OnWizardFinish(e), box => shown = box.Text);
+			Assert.Equal(cancelled, e.Cancel);
 			return shown;
 		}
 
