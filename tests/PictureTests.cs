@@ -168,6 +168,10 @@ namespace TELREVIO.Tests
 				Assert.Equal(Color.Black, image[40, 13]);
 				Assert.Equal(Color.Black, image[41, 10]);
 				Assert.Equal(3, CountLit(image, 0, 15));
+				// The last column lies just before six o'clock, beside column 0.
+				Stroke(display, CellPoint(display, image.Columns - 1, 5));
+				Assert.Equal(Color.Black, image[image.Columns - 1, 5]);
+				Assert.Equal(Color.White, image[0, 5]);
 
 				// The circle sets the whole ring under the pointer, and the next ring it is dragged to.
 				Click(editor, "tsbCircle");

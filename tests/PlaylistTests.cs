@@ -80,6 +80,14 @@ namespace TELREVIO.Tests
 				data = new DataObject(new DragDropInfo { ID = 0, Move = true });
 				Call(display, "ClipEditorDisplay_DragDrop", new DragEventArgs(data, 0, gap.X, gap.Y, DragDropEffects.Move, DragDropEffects.Move));
 				Assert.Equal(new[] { 1, 0, 2 }, clip.Pictures);
+
+				// With more frames than fit, the scroll bar's last stop shows the last frame.
+				for (int i = 0; i < 20; i++)
+					clip.Pictures.Add(2);
+				data = new DataObject(new DragDropInfo { ID = 3 });
+				Call(display, "ClipEditorDisplay_DragDrop", new DragEventArgs(data, 0, end.X, end.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+				HScrollBar bar = ((ClipEditorDisplay)display).ScrollBar;
+				Assert.Equal(clip.Pictures.Count * 50 + 2 - display.Width, bar.Maximum - bar.LargeChange + 1);
 				form.Close();
 			}
 		}

@@ -101,6 +101,22 @@ namespace TELREVIO.Tests
 				Assert.Equal(FirmwareType.Default, context.FirmwareType);
 				Assert.Equal(Path.Combine(Application.StartupPath, "FW02.05.fwd"), context.FirmwarePath);
 			}
+
+			// In the wizard, Finish shows once the chosen source is usable: a typed custom path,
+			// or original firmware of a known platform (none here).
+			using (DlgUpdateFirmware dialog = new DlgUpdateFirmware())
+			{
+				dialog.Show();
+				SelectFirmware page = (SelectFirmware)dialog.Pages[3];
+				Button finish = (Button)typeof(WizardSheet).GetField("finishButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+				Get<RadioButton>(page, "rbCustom").Checked = true;
+				Assert.False(finish.Visible);
+				Get<TextBox>(page, "edCustom").Text = "/tmp/custom.fwd";
+				Assert.True(finish.Visible);
+				Get<RadioButton>(page, "rbOriginal").Checked = true;
+				Assert.False(finish.Visible);
+				dialog.Close();
+			}
 		}
 
 		/// <summary>

@@ -92,6 +92,7 @@ namespace TELREVIO.Manager
 				imageEditor.Invalidate();
 				SetFormTitle();
 			}
+			dialog.Dispose();
 		}
 
 		void FileNew(object sender, System.EventArgs e)
@@ -200,9 +201,10 @@ namespace TELREVIO.Manager
 
 			// find the service tool
 			var dialog = GetServiceToolDialog();
-			// Creating the dialog only checks that it exists; this instance is not shown, and
-			// HardwareServiceTool creates its own.
+			// Creating the dialog only checks that it exists; this instance is not shown but
+			// disposed, and HardwareServiceTool creates its own.
 			tsmiHardwareServiceTool.Visible = tsmiHardwareServiceTool.Enabled = (dialog != null);
+			if(dialog != null) dialog.Dispose();
 
             // check command line parameters - file to open
             string[] args = Environment.GetCommandLineArgs();
@@ -326,6 +328,7 @@ namespace TELREVIO.Manager
 		{
 			Form dialog = GetServiceToolDialog();
 			if(dialog != null) dialog.ShowDialog();
+			if(dialog != null) dialog.Dispose();
 		}
 
 		/// <summary>

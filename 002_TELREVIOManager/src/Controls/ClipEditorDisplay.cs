@@ -33,7 +33,8 @@ namespace TELREVIO.Manager.Controls
 
     /// <summary>
     /// Each frame takes a 50-pixel slot plus a 2-pixel margin. For example, 10 frames need 502
-    /// pixels, so a Width of 300 gives a scroll Maximum of 202.
+    /// pixels, so a Width of 300 gives a scroll Maximum of 501: a scroll bar stops at Maximum less
+    /// the page step plus one, here 202, where the last frame shows.
     /// </summary>
     void SetScrollBarValues(bool reset)
     {
@@ -42,7 +43,7 @@ namespace TELREVIO.Manager.Controls
         int ww = Editor.Item.Pictures.Count * 50 + 2;
         if (ww > Width)
         {
-          scrollBar.Maximum = ww - Width;
+          scrollBar.Maximum = ww - Width + (Width / 50) * 50 - 1;
           scrollBar.Enabled = true;
           scrollBar.SmallChange = 50;
           // The page step is rounded down to whole slots; for example, a Width of 320 gives 300.
@@ -114,6 +115,7 @@ namespace TELREVIO.Manager.Controls
     void ClipEditorDisplay_DragLeave(object sender, EventArgs e)
     {
       currentIndex = -1;
+      Invalidate();
     }
 
     void ClipEditorDisplay_DragOver(object sender, DragEventArgs e)

@@ -133,6 +133,13 @@ namespace TELREVIO.Manager.Controls
             Invalidate();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                TELREVIO.Manager.Properties.Settings.Default.PropertyChanged -= ApplicationSettingsPropertyChanged;
+            base.Dispose(disposing);
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
@@ -239,6 +246,7 @@ namespace TELREVIO.Manager.Controls
                     Matrix transformMatrix = new Matrix();
                     transformMatrix.RotateAt(projectSettings.Rotation, center);
                     g.Transform = transformMatrix;
+                    transformMatrix.Dispose();
                 }
 
                 // A small triangle pointing down, just inside the lower edge of the hub, marks
@@ -303,6 +311,7 @@ namespace TELREVIO.Manager.Controls
                     g.Transform = transformMatrix;
                     g.DrawLine(gridPen, center.X, center.Y - drawRectangle.Height / 2,
                                         center.X, center.Y + drawRectangle.Height / 2);
+                    transformMatrix.Dispose();
                 }
             }
             g.EndContainer(gc);
@@ -329,6 +338,7 @@ namespace TELREVIO.Manager.Controls
                 // o'clock, where the direction arrow sits with no rotation.
                 path.AddPie(pRectangle, point.X * angleStep + 90, angleStep);
                 Region bRegion = new Region(path);
+                path.Dispose();
 
                 path = new GraphicsPath();
                 // The inner disc is cut away so that only the annular sector of this one cell is
@@ -339,6 +349,8 @@ namespace TELREVIO.Manager.Controls
                 bRegion.Exclude(path);
 
                 g.FillRegion(c.GetSolidBrush(), bRegion);
+                path.Dispose();
+                bRegion.Dispose();
             }
         }
 
@@ -358,6 +370,7 @@ namespace TELREVIO.Manager.Controls
                 Pen p = new Pen(c.GetSolidBrush(), rowSize*1.1f);
 
                 g.DrawEllipse(p, internalRectangle);
+                p.Dispose();
             }
         }
 
@@ -671,10 +684,9 @@ namespace TELREVIO.Manager.Controls
 
                 // Maps the polar angle to a column index. Atan2 puts angle 0 on the positive X
                 // axis (3 o'clock), growing clockwise on screen, so the raw column count is
-                // shifted back by 128 and wrapped with +512 and %512. The wrap only lands in
-                // 0..Columns-1 when Columns is 512; for other column counts the result can fall
-                // outside the image.
-                int column = ((int)Math.Truncate(ProjectSettings.Columns*angle - 128) + 512)%512;
+                // shifted back by a quarter turn (128 of 512 columns), rounded down and wrapped
+                // into 0..Columns-1; the last column lies just before six o'clock.
+                int column = ((int)Math.Floor(ProjectSettings.Columns*(angle - 0.25)) + ProjectSettings.Columns)%ProjectSettings.Columns;
 
                 float dist = (float)Math.Sqrt(relPoint.X * relPoint.X + relPoint.Y * relPoint.Y);
                 // Rescales the distance so that 0 is the rotor edge and 1 the outer rim. With

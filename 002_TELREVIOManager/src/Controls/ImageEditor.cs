@@ -212,9 +212,8 @@ namespace TELREVIO.Manager.Controls
         }
 
         /// <summary>
-        /// Apply and Cancel handlers are attached here and detached again on apply or cancel. Each
-        /// insert must end in one of these, otherwise a later insert would attach a second copy and
-        /// the handlers would run twice.
+        /// Apply and Cancel handlers are attached here and detached again on apply or cancel. An
+        /// insert while a shape is still pending detaches them first, so they are attached once.
         /// </summary>
         private void InsertShape(Shape shape)
         {
@@ -223,6 +222,8 @@ namespace TELREVIO.Manager.Controls
             // placed. Controls.Clear on apply or cancel removes it again.
             pnlDialogContainer.Controls.Add(pgMain);
 
+            btnApply.Click -= ApplyShape;
+            btnCancel.Click -= CancelShape;
             btnApply.Click += ApplyShape;
             btnCancel.Click += CancelShape;
 

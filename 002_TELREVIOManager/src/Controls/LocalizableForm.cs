@@ -63,9 +63,9 @@ namespace TELREVIO.Manager.Controls
 				{
 					item.Text = GetString(item.Text);
 
-					if (item is ToolStripMenuItem)
+					if (item is ToolStripDropDownItem)
 					{
-						ToolStripMenuItem menu = (ToolStripMenuItem)item;
+						ToolStripDropDownItem menu = (ToolStripDropDownItem)item;
 						LocalizeToolStripItems(menu.DropDownItems);
 					}
 				}

@@ -27,7 +27,9 @@ namespace TELREVIO.Manager.Controls.Shapes
             }
             var grayFilter = Grayscale.CommonAlgorithms.BT709;
             // Replaces the copy with an 8-bit grayscale image, which Threshold works on.
-            image = grayFilter.Apply(image);
+            Bitmap canvas = image;
+            image = grayFilter.Apply(canvas);
+            canvas.Dispose();
             // Pixels at 128 or above become white and the rest black.
             var thresholdFilter = new Threshold(128);
             thresholdFilter.ApplyInPlace(image);
@@ -46,6 +48,7 @@ namespace TELREVIO.Manager.Controls.Shapes
                 // Rotates around Center by rotation degrees.
                 m.RotateAt(rotation, Center);
                 g.Transform = m;
+                m.Dispose();
             }
             g.DrawImage(image, Bounds);
             g.EndContainer(state); 

@@ -40,6 +40,7 @@ namespace TELREVIO.Manager.Controls.Shapes
                 Matrix m = new Matrix();
                 m.RotateAt(rotation, Center);
                 g.MultiplyTransform(m);
+                m.Dispose();
             }
             base.Draw(g);
             g.Restore(state);

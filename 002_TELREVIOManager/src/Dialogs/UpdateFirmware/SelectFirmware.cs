@@ -381,6 +381,7 @@ namespace TELREVIO.Manager.Dialogs.UpdateFirmware
         private void CheckedChanged(object sender, EventArgs e)
         {
             context.FirmwareType = rbOriginal.Checked ? FirmwareType.Default : FirmwareType.Custom;
+            SetButtons();
         }
 
         /// <summary>
@@ -410,6 +411,7 @@ namespace TELREVIO.Manager.Dialogs.UpdateFirmware
         {
             // The path is stored as typed, and validation waits until Finish.
             context.CustomFirmwarePath = edCustom.Text;
+            SetButtons();
         }
 
         #endregion
