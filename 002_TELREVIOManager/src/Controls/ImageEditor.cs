@@ -209,6 +209,7 @@ namespace TELREVIO.Manager.Controls
                     InsertShape(shape);
                 }
             }
+            selector.Dispose();
         }
 
         /// <summary>
