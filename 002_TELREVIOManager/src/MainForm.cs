@@ -327,8 +327,11 @@ namespace TELREVIO.Manager
 		void HardwareServiceTool(object sender, System.EventArgs e)
 		{
 			Form dialog = GetServiceToolDialog();
-			if(dialog != null) dialog.ShowDialog();
-			if(dialog != null) dialog.Dispose();
+			if(dialog != null)
+			{
+				dialog.ShowDialog();
+				dialog.Dispose();
+			}
 		}
 
 		/// <summary>

@@ -43,11 +43,12 @@ namespace TELREVIO.Manager.Controls
         int ww = Editor.Item.Pictures.Count * 50 + 2;
         if (ww > Width)
         {
-          scrollBar.Maximum = ww - Width + (Width / 50) * 50 - 1;
+          // The page step is rounded down to whole slots; for example, a Width of 320 gives 300.
+          int page = (Width / 50) * 50;
+          scrollBar.Maximum = ww - Width + page - 1;
           scrollBar.Enabled = true;
           scrollBar.SmallChange = 50;
-          // The page step is rounded down to whole slots; for example, a Width of 320 gives 300.
-          scrollBar.LargeChange = (Width / 50) * 50;
+          scrollBar.LargeChange = page;
           if (reset)
             scrollBar.Value = 0;
         }
