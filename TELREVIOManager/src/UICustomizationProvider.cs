@@ -23,8 +23,8 @@ namespace TELREVIO.Manager
           try
           {
             Assembly asm = AppDomain.CurrentDomain.Load("nmbmgrui");
-            Type[] tt = asm.GetTypes();
-            foreach (Type t in tt)
+            Type[] types = asm.GetTypes();
+            foreach (Type t in types)
               if (t.GetInterface(typeof(IUICustomizationProvider).FullName) != null)
               {
                 provider = (IUICustomizationProvider)Activator.CreateInstance(t);

@@ -22,9 +22,9 @@ namespace TELREVIO.Core.Utils
                 // Uses the version of the assembly that called this method, not of this one.
                 Assembly assembly = Assembly.GetCallingAssembly();
                 Version currentVersion = assembly.GetName().Version;
-                string ch = TELREVIO.Manager.UICustomizationProvider.Provider.GetCheckUpdateURL();
+                string url = TELREVIO.Manager.UICustomizationProvider.Provider.GetCheckUpdateURL();
                 WebClient webClient = new WebClient { Encoding = Encoding.UTF8 };
-                byte[] data = webClient.DownloadData(ch);
+                byte[] data = webClient.DownloadData(url);
                 XmlSerializer xs = new XmlSerializer(typeof(History));
                 MemoryStream ms = new MemoryStream(data);
                 History history = (History)xs.Deserialize(ms);

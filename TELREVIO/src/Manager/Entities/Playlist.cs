@@ -109,7 +109,7 @@ namespace TELREVIO.Manager.Entities
 
                 // Converts milliseconds to 65 ms units, rounding ties to even. For example, 130 ms
                 // gives 2, and 100 ms also gives 2, which reads back as 130.
-                long delay = (long)Math.Round((decimal)clip.Delay / (decimal)1000 / 0.065M);
+                long delay = (long)Math.Round((decimal)clip.Delay / 1000 / 0.065M);
                 data[position++] = (byte)(delay % 256);
                 data[position++] = (byte)(delay / 256);
                 for (int j = 0; j < clip.Pictures.Count; j++)
