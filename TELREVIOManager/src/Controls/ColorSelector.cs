@@ -53,10 +53,10 @@ namespace TELREVIO.Manager.Controls
         {
             // Row index from the click position. With Width = 20 and Y = 45 this gives 2 (Green).
             // Clicks past the last swatch are ignored.
-            int c = e.Y / Width;
-            if(c >= 0 && c < Colors.Length)
+            int index = e.Y / Width;
+            if(index >= 0 && index < Colors.Length)
             {
-                selectedColor = Colors[c];
+                selectedColor = Colors[index];
                 Invalidate();
             }
         }

@@ -232,9 +232,9 @@ namespace TELREVIO.Manager.Controls
 
                 if (middleImage != null)
                 {
-                    RectangleF dw = new RectangleF(0, 0, middleImage.Width, middleImage.Height);
+                    RectangleF sourceRectangle = new RectangleF(0, 0, middleImage.Width, middleImage.Height);
 
-                    g.DrawImage(middleImage, centerRectangle, dw, GraphicsUnit.Pixel);
+                    g.DrawImage(middleImage, centerRectangle, sourceRectangle, GraphicsUnit.Pixel);
                 }
 
                 // The container keeps the rotation and anti-aliasing to the arrow alone, so the
@@ -442,7 +442,7 @@ namespace TELREVIO.Manager.Controls
 
             // Reset so the first cell under the pointer after a press is always painted, even if
             // it is the same cell the last stroke ended on.
-            imageLast = new Point(-1, -1);
+            imageLast = emptyPoint;
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -540,7 +540,6 @@ namespace TELREVIO.Manager.Controls
                         {
                             if (currentShape != null)
                             {
-                                Rectangle rect = currentShape.GrabHandles.TotalBounds;
                                 if (hitStatus == Shape.HitStatus.Drag)
                                 {
                                     // The move is incremental: mouseStart is advanced after each
@@ -667,7 +666,7 @@ namespace TELREVIO.Manager.Controls
 
         private Point TranslateScreenPoint(Point point)
         {
-            Point imagePoint = new Point(-1, -1);
+            Point imagePoint = emptyPoint;
             // Points outside the square draw area are never translated; only corners inside the
             // square but outside the circle still reach the distance test below.
             if (drawRectangle.Contains(point))

@@ -334,10 +334,6 @@ namespace TELREVIO.Manager.Controls
         /// </summary>
         private void ImportShape(Shape shape)
         {
-                RectangleF originalShapeBounds = new RectangleF(
-                        shape.Bounds.X, shape.Bounds.Y,
-                        shape.Bounds.Width, shape.Bounds.Height);
-
                 using (Bitmap render = new Bitmap(display.DrawRectangle.Width, display.DrawRectangle.Height))
                 {
                     // Ring thickness is the free radius from the rotor edge to the border, divided
@@ -367,9 +363,9 @@ namespace TELREVIO.Manager.Controls
                     Image.BeginUpdate();
                     // The outer loop runs over rings (Settings.Rows) and the inner loop over
                     // angular segments (Settings.Columns). The picture is indexed [segment, ring].
-                    for (int col = project.Settings.Rows - 1; col >= 0; col--)
+                    for (int row = project.Settings.Rows - 1; row >= 0; row--)
                     {
-                        for (int row = 0; row < project.Settings.Columns; row++)
+                        for (int col = 0; col < project.Settings.Columns; col++)
                         {
                             List<Point> checkPoint = new List<Point>();
                             // The first four points are the corners of the cell: outer radius at
@@ -378,48 +374,48 @@ namespace TELREVIO.Manager.Controls
                             // from the positive x axis so that segment 0 starts there.
                             float x = (float)
                                 (Math.Cos(
-                                    MathEx.ConvertToRadius(row * display.AngleStep + 90))*
-                                 (col*per + per + display.RotorSize) + render.Width/2f);
+                                    MathEx.ConvertToRadians(col * display.AngleStep + 90))*
+                                 (row*per + per + display.RotorSize) + render.Width/2f);
                             float y = (float)
                                 (Math.Sin(
-                                    MathEx.ConvertToRadius(row * display.AngleStep + 90))*
-                                      (col*per + per + display.RotorSize) + render.Height/2f);
+                                    MathEx.ConvertToRadians(col * display.AngleStep + 90))*
+                                      (row*per + per + display.RotorSize) + render.Height/2f);
                             checkPoint.Add(new PointF(x, y).Round());
                             x = (float)
                                 (Math.Cos(
-                                    MathEx.ConvertToRadius(row * display.AngleStep + display.AngleStep + 90))*
-                                 (col*per + per + display.RotorSize) + render.Width/2f);
+                                    MathEx.ConvertToRadians(col * display.AngleStep + display.AngleStep + 90))*
+                                 (row*per + per + display.RotorSize) + render.Width/2f);
                             y = (float)
                                 (Math.Sin(
-                                    MathEx.ConvertToRadius(row * display.AngleStep + display.AngleStep + 90))*
-                                      (col*per + per + display.RotorSize) + render.Height/2f);
+                                    MathEx.ConvertToRadians(col * display.AngleStep + display.AngleStep + 90))*
+                                      (row*per + per + display.RotorSize) + render.Height/2f);
                             checkPoint.Add(new PointF(x, y).Round());
                             x = (float)
                                 (Math.Cos(
-                                    MathEx.ConvertToRadius(row * display.AngleStep + display.AngleStep + 90))*
-                                 (col*per + display.RotorSize) + render.Width/2f);
+                                    MathEx.ConvertToRadians(col * display.AngleStep + display.AngleStep + 90))*
+                                 (row*per + display.RotorSize) + render.Width/2f);
                             y = (float)
                                 (Math.Sin(
-                                    MathEx.ConvertToRadius(row * display.AngleStep + display.AngleStep + 90))*
-                                      (col*per + display.RotorSize) + render.Height/2f);
+                                    MathEx.ConvertToRadians(col * display.AngleStep + display.AngleStep + 90))*
+                                      (row*per + display.RotorSize) + render.Height/2f);
                             checkPoint.Add(new PointF(x, y).Round());
                             x = (float)
                                 (Math.Cos(
-                                    MathEx.ConvertToRadius(row * display.AngleStep + 90))*
-                                 (col*per + display.RotorSize) + render.Width/2f);
+                                    MathEx.ConvertToRadians(col * display.AngleStep + 90))*
+                                 (row*per + display.RotorSize) + render.Width/2f);
                             y = (float)
                                 (Math.Sin(
-                                    MathEx.ConvertToRadius(row * display.AngleStep + 90))*
-                                      (col*per + display.RotorSize) + render.Height/2f);
+                                    MathEx.ConvertToRadians(col * display.AngleStep + 90))*
+                                      (row*per + display.RotorSize) + render.Height/2f);
                             checkPoint.Add(new PointF(x, y).Round());
                             x = (float)
                                 (Math.Cos(
-                                    MathEx.ConvertToRadius(row*display.AngleStep + display.AngleStep/2f + 90))*
-                                 (col*per + per/2 + display.RotorSize) + render.Width/2f);
+                                    MathEx.ConvertToRadians(col*display.AngleStep + display.AngleStep/2f + 90))*
+                                 (row*per + per/2 + display.RotorSize) + render.Width/2f);
                             y = (float)
                                 (Math.Sin(
-                                    MathEx.ConvertToRadius(row*display.AngleStep + display.AngleStep/2f + 90))*
-                                      (col*per + per/2 + display.RotorSize) + render.Height/2f);
+                                    MathEx.ConvertToRadians(col*display.AngleStep + display.AngleStep/2f + 90))*
+                                      (row*per + per/2 + display.RotorSize) + render.Height/2f);
                             checkPoint.Add(new PointF(x, y).Round());
                             List<Color> pixel = new List<Color>();
                             foreach (Point point in checkPoint)
@@ -438,18 +434,18 @@ namespace TELREVIO.Manager.Controls
                                 switch (shape.ApplyMode)
                                 {
                                     case ShapeApplyMode.Add:
-                                        Image[row, col] = Color.Black;
+                                        Image[col, row] = Color.Black;
                                         break;
 
                                     case ShapeApplyMode.Subtract:
-                                        Image[row, col] = Color.White;
+                                        Image[col, row] = Color.White;
                                         break;
 
                                     case ShapeApplyMode.Negative:
                                         // Any colour other than black becomes black, so Negative
                                         // maps every non-black cell to black and every black cell
                                         // to white.
-                                        Image[row, col] = Image[row, col] == Color.Black
+                                        Image[col, row] = Image[col, row] == Color.Black
                                                               ? Color.White
                                                               : Color.Black;
                                         break;

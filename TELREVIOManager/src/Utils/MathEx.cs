@@ -5,9 +5,9 @@ namespace TELREVIO.Manager.Utils
     public static class MathEx
     {
         /// <summary>
-        /// Degrees to radians (the name is the callers'): 180 gives π.
+        /// Degrees to radians: 180 gives π.
         /// </summary>
-        public static double ConvertToRadius(double degrees)
+        public static double ConvertToRadians(double degrees)
         {
             return degrees * Math.PI / 180;
         }

@@ -31,14 +31,6 @@ namespace TELREVIO.Manager.Controls.Shapes
             this.bounds = bounds;
         }
 
-        /// <summary>
-        /// The bounds together with the halves of the handles that stick out of them.
-        /// </summary>
-        public Rectangle TotalBounds
-        {
-            get { return Rectangle.Inflate(bounds, Size / 2 + 1, Size / 2 + 1); }
-        }
-
         public Shape.HitStatus GetHitTest(Point p)
         {
             foreach (Shape.HitStatus status in handles)
