@@ -424,14 +424,14 @@ namespace TELREVIO.Manager.Controls
             if (item != null)
             {
                 // The value is converted to milliseconds, e.g. 0.2 s gives 200.
-                int delayDXUnit =  Convert.ToInt32(edDelay.Value * 1000);
+                int delayMs =  Convert.ToInt32(edDelay.Value * 1000);
 
                 //Snap to 0.065 resolution
-                int remainder = delayDXUnit % 65;
+                int remainder = delayMs % 65;
                 if (remainder != 0)
                 {
                     //Snap to the next 0.065
-                    int rounds = delayDXUnit / 65;//rounds never 0 since that does not pass validation.
+                    int rounds = delayMs / 65;//rounds never 0 since that does not pass validation.
                     // Round to the nearest multiple of 65 ms. For example, 200 leaves remainder 5,
                     // giving 3 steps, or 0.195 s. 100 leaves remainder 35, giving 2 steps, or
                     // 0.130 s.

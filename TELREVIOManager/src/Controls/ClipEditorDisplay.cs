@@ -40,12 +40,12 @@ namespace TELREVIO.Manager.Controls
     {
       if (Editor?.Item != null && scrollBar != null)
       {
-        int ww = Editor.Item.Pictures.Count * 50 + 2;
-        if (ww > Width)
+        int stripWidth = Editor.Item.Pictures.Count * 50 + 2;
+        if (stripWidth > Width)
         {
           // The page step is rounded down to whole slots; for example, a Width of 320 gives 300.
           int page = (Width / 50) * 50;
-          scrollBar.Maximum = ww - Width + page - 1;
+          scrollBar.Maximum = stripWidth - Width + page - 1;
           scrollBar.Enabled = true;
           scrollBar.SmallChange = 50;
           scrollBar.LargeChange = page;
@@ -137,12 +137,12 @@ namespace TELREVIO.Manager.Controls
       {
         // For a copy, ID is the image index itself. For a move, ID is a slot index, and the image
         // is read from that slot before the slot is removed.
-        int v = info.ID;
+        int imageIndex = info.ID;
         Point p = PointToClient(new Point(e.X, 0));
         currentIndex = PointToDropIndex(p.X);
         if (info.Move)
         {
-          v = Editor.Item.Pictures[info.ID];
+          imageIndex = Editor.Item.Pictures[info.ID];
           Editor.Item.Pictures.RemoveAt(info.ID);
         }
         // Removing the source slot shifted later slots left by one, so a target past the source
@@ -152,9 +152,9 @@ namespace TELREVIO.Manager.Controls
         if (currentIndex >= 0)
         {
           if (currentIndex < Editor.Item.Pictures.Count)
-            Editor.Item.Pictures.Insert(currentIndex, v);
+            Editor.Item.Pictures.Insert(currentIndex, imageIndex);
           else
-            Editor.Item.Pictures.Add(v);
+            Editor.Item.Pictures.Add(imageIndex);
           Editor.LoadItem();
           if (info.Move)
             Editor.SelectedIndex = currentIndex;
@@ -224,14 +224,14 @@ namespace TELREVIO.Manager.Controls
       {
         // A drag starts only after the pointer moves more than 10 pixels from the press point, so
         // plain clicks still select.
-        double d1 = Math.Sqrt((e.X - mouseDown.X) * (e.X - mouseDown.X) + (e.Y - mouseDown.Y) * (e.Y - mouseDown.Y));
-        if (d1 > 10)
+        double distance = Math.Sqrt((e.X - mouseDown.X) * (e.X - mouseDown.X) + (e.Y - mouseDown.Y) * (e.Y - mouseDown.Y));
+        if (distance > 10)
         {
-          int currentIndex = PointToIndex(mouseDown.X);
-          if (currentIndex >= 0 && currentIndex < Editor.Item.Pictures.Count)
+          int index = PointToIndex(mouseDown.X);
+          if (index >= 0 && index < Editor.Item.Pictures.Count)
           {
             DragDropInfo info = new DragDropInfo();
-            info.ID = currentIndex;
+            info.ID = index;
             info.Move = true;
             mouseDown = Point.Empty;
             DoDragDrop(info, DragDropEffects.Move);

@@ -68,10 +68,10 @@ namespace TELREVIO.Manager.Controls
 				lblTotalTime.Text = project.Playlist.TotalTimeString;
 
                 // Listen to playlist events.
-                project.Playlist.PropertyChanged -= ProjectPropertyChanged;
+                project.Playlist.PropertyChanged -= PlaylistPropertyChanged;
                 // Removing the handler before adding it keeps repeated LoadProject calls from
                 // subscribing the same handler twice.
-                project.Playlist.PropertyChanged += ProjectPropertyChanged;
+                project.Playlist.PropertyChanged += PlaylistPropertyChanged;
 
                 // Set total time
                 SetTotalTime();
@@ -84,7 +84,7 @@ namespace TELREVIO.Manager.Controls
 		/// <summary>
 		/// Called when playlist changes.
 		/// </summary>
-		private void ProjectPropertyChanged(object sender, PropertyChangedEventArgs e)
+		private void PlaylistPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
 		    // Refresh clip list.
             clipList.Refresh();
