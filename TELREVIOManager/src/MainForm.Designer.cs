@@ -73,7 +73,7 @@ namespace TELREVIO.Manager
 			this.toolStripMain = new System.Windows.Forms.ToolStrip();
 			this.tsbFileNew = new System.Windows.Forms.ToolStripButton();
 			this.tsbFileOpen = new System.Windows.Forms.ToolStripButton();
-			this.tsbFileSaveAs = new System.Windows.Forms.ToolStripButton();
+			this.tsbFileSave = new System.Windows.Forms.ToolStripButton();
 			this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
 			this.tsbViewPictures = new System.Windows.Forms.ToolStripButton();
 			this.tsbViewPlaylist = new System.Windows.Forms.ToolStripButton();
@@ -429,7 +429,7 @@ namespace TELREVIO.Manager
 			this.toolStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.tsbFileNew,
 				this.tsbFileOpen,
-				this.tsbFileSaveAs,
+				this.tsbFileSave,
 				this.toolStripSeparator5,
 				this.tsbViewPictures,
 				this.tsbViewPlaylist,
@@ -464,17 +464,17 @@ namespace TELREVIO.Manager
 			this.tsbFileOpen.Text = "@menuFileOpen";
 			this.tsbFileOpen.Click += new System.EventHandler(this.FileOpen);
 			// 
-			// tsbFileSaveAs
+			// tsbFileSave
 			// 
-			this.tsbFileSaveAs.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.tsbFileSaveAs.Enabled = false;
-			this.tsbFileSaveAs.Image = TELREVIO.Manager.Properties.Resources.Save;
-			this.tsbFileSaveAs.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.tsbFileSaveAs.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.tsbFileSaveAs.Name = "tsbFileSaveAs";
-			this.tsbFileSaveAs.Size = new System.Drawing.Size(28, 28);
-			this.tsbFileSaveAs.Text = "@menuFileSave";
-			this.tsbFileSaveAs.Click += new System.EventHandler(this.FileSave);
+			this.tsbFileSave.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.tsbFileSave.Enabled = false;
+			this.tsbFileSave.Image = TELREVIO.Manager.Properties.Resources.Save;
+			this.tsbFileSave.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.tsbFileSave.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.tsbFileSave.Name = "tsbFileSave";
+			this.tsbFileSave.Size = new System.Drawing.Size(28, 28);
+			this.tsbFileSave.Text = "@menuFileSave";
+			this.tsbFileSave.Click += new System.EventHandler(this.FileSave);
 			// 
 			// toolStripSeparator5
 			// 
@@ -736,7 +736,7 @@ namespace TELREVIO.Manager
 		private TELREVIO.Manager.Controls.PlaylistEditor playlistEditor;
 		private System.Windows.Forms.ToolStripButton tsbFileNew;
 		private System.Windows.Forms.ToolStripButton tsbFileOpen;
-		private System.Windows.Forms.ToolStripButton tsbFileSaveAs;
+		private System.Windows.Forms.ToolStripButton tsbFileSave;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
 		private System.Windows.Forms.ToolStripMenuItem tsmiView;
 		private System.Windows.Forms.ToolStripMenuItem tsmiViewPictures;

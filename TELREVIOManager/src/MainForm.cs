@@ -105,16 +105,13 @@ namespace TELREVIO.Manager
 				if(dialog.ShowDialog() == DialogResult.OK)
 				{
 					// The new project is built only from the dialog's part number and rotation.
-					var pTemp = new ProjectSettings();
+					var settings = new ProjectSettings();
 
-					pTemp.PartNumber = dialog.PartNumber;
-					pTemp.Rotation = dialog.Rotation;
-					var ps = pTemp;
-
-					var project = new Project(ps, true);
+					settings.PartNumber = dialog.PartNumber;
+					settings.Rotation = dialog.Rotation;
 
 					// load it
-					LoadProject(project);
+					LoadProject(new Project(settings, true));
 				}
 			}
 		}
@@ -161,7 +158,7 @@ namespace TELREVIO.Manager
 			tsmiFileSave.Enabled = tsmiFileSaveAs.Enabled = tsmiFileProperties.Enabled =
 				tsmiViewPictures.Enabled = tsmiViewPlaylist.Enabled =
 				tsmiReadPictures.Enabled = tsmiWritePictures.Enabled =
-				tsbFileSaveAs.Enabled = tsbViewPictures.Enabled = tsbViewPlaylist.Enabled =
+				tsbFileSave.Enabled = tsbViewPictures.Enabled = tsbViewPlaylist.Enabled =
 				tsbReadPictures.Enabled = tsbWritePictures.Enabled = (project != null);
 		}
 
