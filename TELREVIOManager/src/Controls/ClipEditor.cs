@@ -381,7 +381,7 @@ namespace TELREVIO.Manager.Controls
             {
                 // Setting these raises the change handlers, but they do nothing while item is
                 // null. That is why 0.2 is not snapped here.
-                edDelay.Value = (decimal)0.2f;
+                edDelay.Value = 0.2M;
                 edRepeatCount.Value = 1;
                 lblTotalTime.Text = "00:00.000";
                 display.Invalidate();

@@ -154,7 +154,7 @@ namespace TELREVIO.Manager.Entities
                 byte bh = data[cursor++];
                 byte imgCount = data[cursor++];
                 clip.Loops = data[cursor++];
-                long delayValue = ((long)data[cursor++]) + (((long)data[cursor++]) * 256);
+                long delayValue = data[cursor++] + data[cursor++] * 256;
                 clip.Delay = Convert.ToDouble(delayValue * 65.000M);
                 clip.Pictures.Clear();
                 for (int j = 0; j < imgCount; j++)

@@ -35,7 +35,7 @@ namespace TELREVIO.Manager.Controls.Shapes
             Point[] star = new Point[vertices * 2];
             int r = Bounds.Height > Bounds.Width ? Bounds.Width / 2 : Bounds.Height / 2;
             // For example, r = 100 and InternalRadius = 50 give r2 = 50.
-            int r2 = Convert.ToInt32((float)r * (float)internalRadius / 100);
+            int r2 = Convert.ToInt32((float)r * internalRadius / 100);
             double angle = (3 * Math.PI / 2) + (vertices % 2 == 0 ? Math.PI / vertices : 0);
             // Each inner point sits halfway in angle between two neighbouring outer points.
             double angle2 = angle + Math.PI / vertices;
